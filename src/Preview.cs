@@ -1,0 +1,6 @@
+namespace minidownloader
+{
+    class Preview
+    {
+    }
+}
