@@ -19,8 +19,8 @@ trap 'kill $site' EXIT
 export http_proxy=http://127.0.0.1:$port
 case "$1" in
     test)
-        runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-        xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none ;;
+        cd tests/bin/Debug/net48
+        xvfb-run -a mono xunit.console.exe Tests.dll -noappdomain -parallel none ;;
     start)
         cd src/bin/Debug/net48 && mono minidownloader.exe ;;
     *)

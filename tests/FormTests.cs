@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppManager;
+using VideoDownloaderLib;
+using VistaButtonTest;
+using Xunit;
+
+namespace minidownloader.Tests
+{
+    /// <summary>
+    /// The main window as Program.Main opens it, driven through its controls under Xvfb.
+    /// </summary>
+    public class FormTests : IDisposable
+    {
+        private static readonly string settingsFile = Path.Combine(Application.StartupPath, "settings.xml");
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private Form1 form;
+
+        public FormTests()
+        {
+            Settings.Instance.download_folder = folder;
+            Settings.Instance.advanced_ode = false;
+            Settings.Instance.color_scheme_Vbutton = ColorScheme.Blue;
+            form = Open();
+        }
+
+        private static Form1 Open()
+        {
+            Form1 f = new Form1();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>
+        /// Closes the window and drops the handlers its list left on the download handler.
+        /// </summary>
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+            foreach (string name in new[] { "DownloadAdded", "DownloadRemoved", "DownloadEnded" })
+            {
+                FieldInfo field = typeof(VideoDownloadHandler).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                Delegate handlers = (Delegate)field.GetValue(VideoDownloadHandler.Instance);
+                foreach (Delegate h in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
+                    if (h.Target is Control && ((Control)h.Target).IsDisposed)
+                        field.SetValue(VideoDownloadHandler.Instance, Delegate.Remove((Delegate)field.GetValue(VideoDownloadHandler.Instance), h));
+            }
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private ToolStripItem Menu(string name)
+        {
+            return Find<MenuStrip>("menuStrip1").Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == name);
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>
+        /// Answers the next modal window of the given type, once it is shown.
+        /// </summary>
+        private static void Answer(string type, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type && f.Visible);
+                if (shown != null)
+                {
+                    timer.Dispose();
+                    answer(shown);
+                }
+            };
+            timer.Start();
+        }
+
+        private void Paste(string url)
+        {
+            Find<TextBox>("txtURL").Text = url;
+            Pump(() => !Find<Control>("waitControl1").Visible);
+        }
+
+        [Fact]
+        public void PastedAddressNamesTheFileAndEnablesAdd()
+        {
+            Paste(LibraryTests.Clip1);
+            Assert.Equal("Test pattern & tone.flv", Find<TextBox>("txtFilename").Text);
+            Assert.True(Find<Control>("add_vistaButton1").Enabled);
+            Assert.True(Menu("addToolStripMenuItem").Enabled);
+
+            Find<TextBox>("txtURL").Text = "http://example.com/clip";
+            Assert.False(Find<Control>("add_vistaButton1").Enabled);
+            Assert.False(Menu("addToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
+        public void AddListsTheDownloadAndPutsFileAndThumbnailOnDisk()
+        {
+            Paste(LibraryTests.Clip2);
+            Find<Button>("add_vistaButton1").PerformClick();
+            ListBox list = Find<ListBox>("videoListView1");
+            Pump(() => list.Items.Count == 1 && ((VideoDownloader)list.Items[0]).State == DownloaderState.Ended);
+
+            Assert.Equal(File.ReadAllBytes(Path.Combine(LibraryTests.Videos, "sampleclip2.flv")), File.ReadAllBytes(Path.Combine(folder, "Colour bars.flv")));
+            Assert.True(File.Exists(Path.Combine(Form1.ThumbnailDirectory, "Colour bars.jpg")));
+            Menu("removeCompletedToolStripMenuItem").PerformClick();
+            Pump(() => list.Items.Count == 0);
+        }
+
+        [Fact]
+        public void FormatChoiceChangesTheExtension()
+        {
+            Find<TextBox>("txtFilename").Text = "My Clip";
+            Find<Control>("videoFormatCtrl1").Controls.OfType<RadioButton>().Single(r => r.Text == "MP4").PerformClick();
+            Assert.Equal("My Clip.mp4", Find<TextBox>("txtFilename").Text);
+        }
+
+        [Fact]
+        public void AdvancedChoiceIsSavedOnClosingAndRestored()
+        {
+            int compact = form.Height;
+            Find<Button>("advanced_vistaButton1").PerformClick();
+            int large = form.Height;
+            Assert.True(large > compact);
+            form.Close();
+            Assert.Contains("<advanced_ode>true</advanced_ode>", File.ReadAllText(settingsFile));
+
+            form = Open();
+            Assert.Equal(large, form.Height);
+        }
+
+        [Fact]
+        public void PreferencesOkSavesAndCancelChangesNothing()
+        {
+            string chosen = Path.Combine(folder, "chosen");
+            Answer("OptionsForm", f =>
+            {
+                f.Controls.Find("folder_textBox", false).Single().Text = chosen;
+                ((ComboBox)f.Controls.Find("colorScheme_comboBox", false).Single()).SelectedItem = ColorScheme.Green;
+                ((Button)f.Controls.Find("ok_button", false).Single()).PerformClick();
+            });
+            Menu("preferencesToolStripMenuItem").PerformClick();
+            Assert.Equal(chosen, Settings.Instance.download_folder);
+            Assert.True(Directory.Exists(chosen));
+            Assert.Contains(chosen, File.ReadAllText(settingsFile));
+            Assert.Equal(System.Drawing.Color.DarkGreen, Find<VistaButton>("add_vistaButton1").BaseColor);
+
+            string saved = File.ReadAllText(settingsFile);
+            Answer("OptionsForm", f =>
+            {
+                f.Controls.Find("folder_textBox", false).Single().Text = folder;
+                ((Button)f.Controls.Find("cancel_button", false).Single()).PerformClick();
+            });
+            Menu("preferencesToolStripMenuItem").PerformClick();
+            Assert.Equal(chosen, Settings.Instance.download_folder);
+            Assert.Equal(saved, File.ReadAllText(settingsFile));
+        }
+    }
+}
