@@ -12,7 +12,7 @@ fi
 dotnet build -nologo -v q tests/Tests.csproj
 dotnet build -nologo -v q stubs/VideoSite/VideoSite.csproj
 port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
-rate=$([ "$1" = test ] && echo 400000 || echo 30000)
+rate=$([ "$1" = test ] && echo 400000 || echo 15000)
 mono stubs/VideoSite/bin/Debug/net48/VideoSite.exe "$port" stubs/videos "$rate" &
 site=$!
 trap 'kill $site' EXIT
