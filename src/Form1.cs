@@ -81,7 +81,9 @@ namespace minidownloader
             string pathtoThumb = e.Downloader.LocalFile + ".jpg";
 
             string title = "Notifycation";
-            string text = "File " + e.Downloader.LocalFile + "finished ";
+            string text = "File " + e.Downloader.LocalFile + " finished ";
+            // Raised on the download's thread, so the notice is shown on the UI thread.
+            this.BeginInvoke((MethodInvoker)(() => MessageBox.Show(text, title)));
 
         }
 
@@ -307,8 +309,9 @@ namespace minidownloader
         {
             get
             {
-                // At designer values: 316 + 39 + 20 = 375, just below the Advanced button.
-                return this.advanced_vistaButton1.Location.Y + this.advanced_vistaButton1.Height + 20;
+                // Menu height and the window frame are added because the form height includes both.
+                // At designer values: 316 + 39 + 36 + frame + 20, just below the Advanced button.
+                return this.advanced_vistaButton1.Location.Y + this.advanced_vistaButton1.Height + MainMenuStrip.Height + (this.Height - this.ClientSize.Height) + 20;
             }
         }
 

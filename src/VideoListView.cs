@@ -419,6 +419,11 @@ namespace minidownloader
             b.Dispose();
         }
 
+        protected override void OnMouseMove(MouseEventArgs e) {
+            base.OnMouseMove(e);
+            MouseOverItem(this, GetIndexItemUnderMouse(e.Location));
+        }
+
         protected override void OnMouseDoubleClick(System.Windows.Forms.MouseEventArgs e) {
             VideoDownloader d = (VideoDownloader)SelectedItem;
             if (d == null) return;

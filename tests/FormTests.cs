@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -37,10 +38,12 @@ namespace minidownloader.Tests
         }
 
         /// <summary>
-        /// Closes the window and drops the handlers its list left on the download handler.
+        /// Removes the downloads, closes the window and drops the handlers its list left on the download handler.
         /// </summary>
         public void Dispose()
         {
+            foreach (VideoDownloader d in VideoDownloadHandler.Instance.Downloads.ToArray())
+                VideoDownloadHandler.Instance.RemoveDownload(d);
             form.Close();
             form.Dispose();
             foreach (string name in new[] { "DownloadAdded", "DownloadRemoved", "DownloadEnded" })
@@ -115,15 +118,46 @@ namespace minidownloader.Tests
         [Fact]
         public void AddListsTheDownloadAndPutsFileAndThumbnailOnDisk()
         {
+            string notice = null;
+            Answer("MessageBoxForm", f => { notice = f.Text; f.Close(); });
             Paste(LibraryTests.Clip2);
             Find<Button>("add_vistaButton1").PerformClick();
             ListBox list = Find<ListBox>("videoListView1");
-            Pump(() => list.Items.Count == 1 && ((VideoDownloader)list.Items[0]).State == DownloaderState.Ended);
+            Pump(() => notice != null);
+            Assert.Equal("Notifycation", notice);
+            Assert.Equal(DownloaderState.Ended, ((VideoDownloader)list.Items.Cast<object>().Single()).State);
 
             Assert.Equal(File.ReadAllBytes(Path.Combine(LibraryTests.Videos, "sampleclip2.flv")), File.ReadAllBytes(Path.Combine(folder, "Colour bars.flv")));
             Assert.True(File.Exists(Path.Combine(Form1.ThumbnailDirectory, "Colour bars.jpg")));
             Menu("removeCompletedToolStripMenuItem").PerformClick();
             Pump(() => list.Items.Count == 0);
+        }
+
+        [Fact]
+        public void MovingTheMouseOverAnItemShowsItsThumbnail()
+        {
+            Find<CheckBox>("chkStartNow").Checked = false;
+            foreach (string url in new[] { LibraryTests.Clip1, LibraryTests.Clip2 })
+            {
+                Paste(url);
+                Find<Button>("add_vistaButton1").PerformClick();
+            }
+            ListBox list = Find<ListBox>("videoListView1");
+            PictureBox preview = Find<PictureBox>("pictureBox1");
+            Pump(() => list.Items.Count == 2 && list.SelectedIndex == 1);
+            Assert.Equal(160, preview.Image.Width);
+
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, list.ItemHeight / 2, 0) });
+            Assert.Equal(120, preview.Image.Width);
+        }
+
+        [Fact]
+        public void CompactWindowShowsTheAdvancedButton()
+        {
+            Control button = Find<Control>("advanced_vistaButton1");
+            Rectangle shown = form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+            Assert.InRange(shown.Bottom, 1, form.ClientSize.Height);
         }
 
         [Fact]
@@ -162,7 +196,7 @@ namespace minidownloader.Tests
             Assert.Equal(chosen, Settings.Instance.download_folder);
             Assert.True(Directory.Exists(chosen));
             Assert.Contains(chosen, File.ReadAllText(settingsFile));
-            Assert.Equal(System.Drawing.Color.DarkGreen, Find<VistaButton>("add_vistaButton1").BaseColor);
+            Assert.Equal(Color.DarkGreen, Find<VistaButton>("add_vistaButton1").BaseColor);
 
             string saved = File.ReadAllText(settingsFile);
             Answer("OptionsForm", f =>
