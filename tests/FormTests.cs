@@ -3,7 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AppManager;
 using VideoDownloaderLib;
@@ -69,13 +68,11 @@ namespace minidownloader.Tests
 
         private static void Pump(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
+            LibraryTests.WaitFor(() =>
             {
-                Assert.True(DateTime.Now < end, "timed out");
                 Application.DoEvents();
-                Thread.Sleep(5);
-            }
+                return done();
+            });
         }
 
         /// <summary>
