@@ -119,7 +119,7 @@ namespace VideoSite
         static void Head(Stream stream, string status, string type, long length, string extra)
         {
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + type
-                + "\r\nContent-Length: " + length + "\r\n" + extra + "Connection: close\r\n\r\n");
+                + "\r\nContent-Length: " + length + "\r\n" + extra + "Connection: close\r\nProxy-Connection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
         }
     }
