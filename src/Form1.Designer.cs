@@ -13,6 +13,10 @@ namespace minidownloader
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                VideoDownloaderLib.VideoDownloadHandler.Instance.DownloadEnded -= new System.EventHandler<VideoDownloaderLib.DownloaderEventArgs>(Instance_DownloadEnded);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

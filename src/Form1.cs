@@ -101,8 +101,8 @@ namespace minidownloader
 
         private void AddDownloadToList()
         {
-            // The background title reader sets this, so it stays null until the first lookup for a
-            // recognised address has finished.
+            // The background title reader sets this, and each new address clears it, so it stays
+            // null until the lookup for the current address has finished.
             if (current_download == null)
             {
                 MessageBox.Show("Please try again in a few seconds");
@@ -142,14 +142,16 @@ namespace minidownloader
             // Aborts any lookup still running for earlier text, so only the lookup for the latest
             // address goes on to assign current_download.
             ReleaseVideoThread();
+            current_download = null;
             MediaProvider mediaProvider = VideoDownloader.findMediaProvider((sender as TextBox).Text);
-            // An unrecognised address disables both Add controls and clears the preview, and no
-            // lookup thread starts.
+            // An unrecognised address disables both Add controls, clears the preview and hides the
+            // wait control of an aborted lookup, and no lookup thread starts.
             if (mediaProvider == MediaProvider.None)
             {
                 add_vistaButton1.Enabled = false;
                 addToolStripMenuItem.Enabled = false;
                 pictureBox1.Image = null;
+                waitControl1.Visible = false;
                 return;
                 
             }
@@ -167,6 +169,10 @@ namespace minidownloader
                 }
                 catch (Exception ex)
                 {
+                    // A failed lookup hides the wait control; an aborted one leaves it to the
+                    // lookup that replaced it.
+                    if ((Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) == 0)
+                        this.BeginInvoke((MethodInvoker)(() => waitControl1.Visible = false));
                     MessageBox.Show(ex.Message);
                     return;
                 }
@@ -343,6 +349,7 @@ namespace minidownloader
             }
             VistaButton.SwichColorScheme(this, fm.colorscheme);
             Settings.ApplySettings(this); 
+            fm.Dispose();
             
             
         }
@@ -436,6 +443,7 @@ namespace minidownloader
                 Color.FromArgb(255, 244, 247, 252),
                 System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             g.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void toolStripContainer1_TopToolStripPanel_Resize(object sender, EventArgs e)

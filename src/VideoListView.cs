@@ -207,9 +207,8 @@ namespace minidownloader
             Graphics tg = Graphics.FromImage(t);
             tg.FillRectangle(progressBarBackgroundBrush, 0, 0, t.Width, t.Height);
 
-            // At 50% on a 100 px bar the fill is (100 - 10) * 0.5 - 10 = 35 px wide, starting 5 px
-            // in.
-            Rectangle RProgress = new Rectangle(5, 5, (int)((t.Width-10) * (progress / 100.0))-10, t.Height-10);
+            // At 50% on a 100 px bar the fill is (100 - 10) * 0.5 = 45 px wide, starting 5 px in.
+            Rectangle RProgress = new Rectangle(5, 5, (int)((t.Width-10) * (progress / 100.0)), t.Height-10);
 
             tg.FillRectangle(progressBarBrush, RProgress);
             // The label truncates, so 99.9 shows as 99%.
@@ -234,7 +233,7 @@ namespace minidownloader
             if (d == null)
                 return;
             // For clip.mp4 this looks for clip.jpg in Form1.ThumbnailDirectory. A missing or
-            // unreadable thumbnail leaves the previous image in place.
+            // unreadable thumbnail leaves the previous image in place; a replaced one is disposed.
             string tn = Form1.ThumbnailDirectory + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(d.LocalFile) + ".jpg";
             string vals = d.title;
             string sta = d.State.ToString();
@@ -243,7 +242,10 @@ namespace minidownloader
                         try {
                             // A Bitmap built from a path keeps the file open while the image
                             // lives.
+                            Image old = parent.pictureBox1.Image;
                             parent.pictureBox1.Image = new Bitmap(tn);
+                            if (old != null)
+                                old.Dispose();
 
                         } catch (Exception e) {
                             Console.WriteLine("eror displayng thumbnail " + tn + "  " + e.Message);
@@ -357,6 +359,10 @@ namespace minidownloader
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
+                VideoDownloadHandler.Instance.DownloadAdded -= new EventHandler<DownloaderEventArgs>(Instance_DownloadAdded);
+                VideoDownloadHandler.Instance.DownloadRemoved -= new EventHandler<DownloaderEventArgs>(Instance_DownloadRemoved);
+                VideoDownloadHandler.Instance.DownloadEnded -= new EventHandler<DownloaderEventArgs>(Instance_DownloadEnded);
+                timer.Dispose();
                 if (components != null) {
                     components.Dispose();
                 }
@@ -397,6 +403,8 @@ namespace minidownloader
             Bitmap b = new Bitmap(e.Bounds.Width, e.Bounds.Height);
             Graphics g = Graphics.FromImage(b);
             if (e.Index < 0) {
+                g.Dispose();
+                b.Dispose();
                 return;
             }
 

@@ -37,7 +37,7 @@ namespace minidownloader.Tests
         }
 
         /// <summary>
-        /// Removes the downloads, closes the window and drops the handlers its list left on the download handler.
+        /// Removes the downloads and closes the window.
         /// </summary>
         public void Dispose()
         {
@@ -45,14 +45,6 @@ namespace minidownloader.Tests
                 VideoDownloadHandler.Instance.RemoveDownload(d);
             form.Close();
             form.Dispose();
-            foreach (string name in new[] { "DownloadAdded", "DownloadRemoved", "DownloadEnded" })
-            {
-                FieldInfo field = typeof(VideoDownloadHandler).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-                Delegate handlers = (Delegate)field.GetValue(VideoDownloadHandler.Instance);
-                foreach (Delegate h in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
-                    if (h.Target is Control && ((Control)h.Target).IsDisposed)
-                        field.SetValue(VideoDownloadHandler.Instance, Delegate.Remove((Delegate)field.GetValue(VideoDownloadHandler.Instance), h));
-            }
         }
 
         private T Find<T>(string name) where T : Control
@@ -78,7 +70,7 @@ namespace minidownloader.Tests
         /// <summary>
         /// Answers the next modal window of the given type, once it is shown.
         /// </summary>
-        private static void Answer(string type, Action<Form> answer)
+        private static System.Windows.Forms.Timer Answer(string type, Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
@@ -91,6 +83,7 @@ namespace minidownloader.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         private void Paste(string url)
@@ -110,6 +103,23 @@ namespace minidownloader.Tests
             Find<TextBox>("txtURL").Text = "http://example.com/clip";
             Assert.False(Find<Control>("add_vistaButton1").Enabled);
             Assert.False(Menu("addToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
+        public void AddBeforeTheNewAddressIsReadDoesNotQueueThePreviousVideo()
+        {
+            Find<CheckBox>("chkStartNow").Checked = false;
+            Paste(LibraryTests.Clip1);
+            using (Answer("MessageBoxForm", f =>
+            {
+                Pump(() => !Find<Control>("waitControl1").Visible);
+                f.Close();
+            }))
+            {
+                Find<TextBox>("txtURL").Text = LibraryTests.Clip2;
+                Find<Button>("add_vistaButton1").PerformClick();
+            }
+            Assert.DoesNotContain(VideoDownloadHandler.Instance.Downloads, d => d.title == "Test pattern & tone");
         }
 
         [Fact]
