@@ -107,7 +107,6 @@ namespace VideoDownloaderLib
                     url += "&fmt=18";
                 long received = resume && File.Exists(LocalFile) ? new FileInfo(LocalFile).Length : 0;
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.KeepAlive = false;
                 if (received > 0)
                     request.AddRange(received);
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
