@@ -221,7 +221,7 @@ namespace minidownloader
             this.advanced_vistaButton1.Name = "advanced_vistaButton1";
             this.advanced_vistaButton1.Size = new System.Drawing.Size(139, 39);
             this.advanced_vistaButton1.TabIndex = 23;
-            this.advanced_vistaButton1.Click += new System.EventHandler(this.vistaButton1_Click);
+            this.advanced_vistaButton1.Click += new System.EventHandler(this.advanced_button_Click);
             // 
             // menuStrip1
             // 
@@ -297,7 +297,7 @@ namespace minidownloader
             this.removeCompletedToolStripMenuItem.Name = "removeCompletedToolStripMenuItem";
             this.removeCompletedToolStripMenuItem.Size = new System.Drawing.Size(270, 32);
             this.removeCompletedToolStripMenuItem.Text = "Remove Completed";
-            this.removeCompletedToolStripMenuItem.Click += new System.EventHandler(this.remCompleted_button2_Click);
+            this.removeCompletedToolStripMenuItem.Click += new System.EventHandler(this.remCompleted_button_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -323,7 +323,7 @@ namespace minidownloader
             this.advancedToolStripMenuItem.Name = "advancedToolStripMenuItem";
             this.advancedToolStripMenuItem.Size = new System.Drawing.Size(261, 32);
             this.advancedToolStripMenuItem.Text = "Advanced";
-            this.advancedToolStripMenuItem.Click += new System.EventHandler(this.vistaButton1_Click);
+            this.advancedToolStripMenuItem.Click += new System.EventHandler(this.advanced_button_Click);
             // 
             // openDownloadFolderToolStripMenuItem
             // 

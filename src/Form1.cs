@@ -65,7 +65,7 @@ namespace minidownloader
             SetSizeMode();
             videoListView1.parent = this;
             Settings.ApplySettings(this);
-            VistaButton.SwichColorScheme(this,Settings.Instance.color_scheme_Vbutton);
+            VistaButton.SwitchColorScheme(this,Settings.Instance.color_scheme_Vbutton);
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -179,14 +179,14 @@ namespace minidownloader
                 // Called from the worker thread; EnableAddControls marshals itself onto the UI
                 // thread.
                 EnableAddControls(true);
-                string titile = current_download.title;
+                string title = current_download.title;
                 thumbPath = VideoDownloader.GetThumbnailsPath(url, mediaProvider);
   
                 // Get the title of the downloaded video and 
                 // set it as the file name
                 this.BeginInvoke((MethodInvoker)(() =>
                   {
-                      txtFilename.Text = titile;
+                      txtFilename.Text = title;
                       UpdateFileExt();
                       waitControl1.Visible = false;
                   }));
@@ -276,13 +276,13 @@ namespace minidownloader
             videoListView1.PauseAll();
         }
 
-        private void remCompleted_button2_Click(object sender, EventArgs e)
+        private void remCompleted_button_Click(object sender, EventArgs e)
         {
             videoListView1.RemoveCompleted();
         }
         #endregion
 
-        private void vistaButton1_Click(object sender, EventArgs e)
+        private void advanced_button_Click(object sender, EventArgs e)
         {
             advanced = !advanced;
             SetSizeMode();
@@ -347,7 +347,7 @@ namespace minidownloader
                 fm.Dispose();
                 return;
             }
-            VistaButton.SwichColorScheme(this, fm.colorscheme);
+            VistaButton.SwitchColorScheme(this, fm.colorscheme);
             Settings.ApplySettings(this); 
             fm.Dispose();
             

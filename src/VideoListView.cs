@@ -39,7 +39,7 @@ namespace minidownloader
         /// </summary>
         List<double> OldProgress=new List<double>();
         List<DownloaderState> OldDownloaderState = new List<DownloaderState>();
-        private StringFormat midleF;
+        private StringFormat middleStringFormat;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -77,7 +77,7 @@ namespace minidownloader
                 AddDownload(VideoDownloadHandler.Instance.Downloads[i]);
             }
             centeredStringFormat = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, };
-            midleF = new StringFormat() {LineAlignment = StringAlignment.Center };
+            middleStringFormat = new StringFormat() {LineAlignment = StringAlignment.Center };
             // Progress is polled once a second, and the control is invalidated only when some item
             // changed.
             timer.Tick += new EventHandler(timerTick);
@@ -417,7 +417,7 @@ namespace minidownloader
             VideoDownloader d = (VideoDownloader)Items[e.Index];
             StringBuilder txt = new StringBuilder(Path.GetFileName(d.LocalFile));
             Rectangle r = new Rectangle(0, 0, (int)(b.Width * 0.5), b.Height);
-            g.DrawString(txt.ToString(), Font, fontBrush, r, midleF);
+            g.DrawString(txt.ToString(), Font, fontBrush, r, middleStringFormat);
             r = new Rectangle(r.Right, r.Top,(int)(b.Width*0.25), b.Height);
             g.DrawString(d.State.ToString(), Font, fontBrush, r, centeredStringFormat);
 

@@ -29,7 +29,7 @@ namespace VistaButtonTest
         /// <summary>
         /// Sets the scheme's colours on every VistaButton under the control.
         /// </summary>
-        public static void SwichColorScheme(Control control, ColorScheme scheme)
+        public static void SwitchColorScheme(Control control, ColorScheme scheme)
         {
             foreach (Control c in control.Controls)
             {
@@ -39,7 +39,7 @@ namespace VistaButtonTest
                     button.BaseColor = baseColors[(int)scheme];
                     button.ButtonColor = buttonColors[(int)scheme];
                 }
-                SwichColorScheme(c, scheme);
+                SwitchColorScheme(c, scheme);
             }
         }
 
