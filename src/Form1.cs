@@ -39,8 +39,7 @@ namespace minidownloader
             }
             else // try to delete all the thumbnails
             {
-                string dir = ThumbnailDirectory;
-                string[] files = Directory.GetFiles(dir);
+                string[] files = Directory.GetFiles(ThumbnailDirectory);
                 foreach (string file in files)
                 {
                     // Each delete is tried on its own, so one locked file is logged and skipped
@@ -78,8 +77,6 @@ namespace minidownloader
         void Instance_DownloadEnded(object sender, DownloaderEventArgs e)
         {
 
-            string pathtoThumb = e.Downloader.LocalFile + ".jpg";
-
             string title = "Notifycation";
             string text = "File " + e.Downloader.LocalFile + " finished ";
             // Raised on the download's thread, so the notice is shown on the UI thread.
@@ -112,7 +109,7 @@ namespace minidownloader
             VideoDownloadHandler.Instance.AddVideo(current_download);
             current_download.desired_videoFormat = this.VideoFormat;
             // For example, folder "C:\Videos" and name "clip.flv" give "C:\Videos\clip.flv".
-            current_download.LocalFile = Settings.Instance.download_folder + Path.DirectorySeparatorChar + txtFilename.Text;;
+            current_download.LocalFile = Settings.Instance.download_folder + Path.DirectorySeparatorChar + txtFilename.Text;
             if (StartNow)
             {
                 current_download.Start();
@@ -485,7 +482,7 @@ namespace minidownloader
             {
                 Process.Start("http://getvideo.example/mainpage/main.html"); 
             }
-            catch (Exception ex) { }
+            catch { }
             base.OnClosing(e);
             
         }

@@ -4,7 +4,6 @@ namespace minidownloader
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Text;
     using System.Windows.Forms;
     using System.Diagnostics;
     using System.Threading;
@@ -235,8 +234,6 @@ namespace minidownloader
             // For clip.mp4 this looks for clip.jpg in Form1.ThumbnailDirectory. A missing or
             // unreadable thumbnail leaves the previous image in place; a replaced one is disposed.
             string tn = Form1.ThumbnailDirectory + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(d.LocalFile) + ".jpg";
-            string vals = d.title;
-            string sta = d.State.ToString();
 
                     if (File.Exists(tn)) {
                         try {
@@ -255,12 +252,11 @@ namespace minidownloader
         }
 
         private int GetIndexItemUnderMouse(Point mpos) {
-            int mouseAbsY = mpos.Y;
-            int itemTop = this.ClientRectangle.Top + 0;
+            int itemTop = this.ClientRectangle.Top;
             // mpos is in client coordinates. Returns the first visible item whose bottom is at or
             // below Y, or -1 when Y is below the last item.
             for (int i = TopIndex; i < Items.Count; i++) {
-                if (itemTop + ItemHeight >= mouseAbsY)
+                if (itemTop + ItemHeight >= mpos.Y)
                     return i;
                 itemTop += ItemHeight;
             }
@@ -269,7 +265,7 @@ namespace minidownloader
 
         private VideoDownloader GetItemUnderMouse(Point mpos) {
             int mouseAbsY = mpos.Y-38 - parent.Location.Y -this.Location.Y;
-            int itemTop = this.ClientRectangle.Top + 0;
+            int itemTop = this.ClientRectangle.Top;
             for (int i = TopIndex; i < Items.Count; i++) {
                 int t = itemTop + ItemHeight;
                 if (t >= mouseAbsY)
@@ -415,9 +411,8 @@ namespace minidownloader
             }
 
             VideoDownloader d = (VideoDownloader)Items[e.Index];
-            StringBuilder txt = new StringBuilder(Path.GetFileName(d.LocalFile));
             Rectangle r = new Rectangle(0, 0, (int)(b.Width * 0.5), b.Height);
-            g.DrawString(txt.ToString(), Font, fontBrush, r, middleStringFormat);
+            g.DrawString(Path.GetFileName(d.LocalFile), Font, fontBrush, r, middleStringFormat);
             r = new Rectangle(r.Right, r.Top,(int)(b.Width*0.25), b.Height);
             g.DrawString(d.State.ToString(), Font, fontBrush, r, centeredStringFormat);
 
